@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class EnemyControl : MonoBehaviour {
+	public System.Action callBackAttack;
+	int _health;
+	void OnEnable(){
+		_health=1;
+	}
+	public void hit(int dame){
+		_health-=dame;
+		if(_health<=0&&callBackAttack!=null){
+			callBackAttack();
+		}
+	}
+}
