@@ -40,9 +40,9 @@ public static class Program {
 			pc._textBullet.text="3";
 			pc._countBullet=3;
 			game=PoolManager.Pools["game"]=new();
-			for(int i=0;i<90;i++){
-				GameObject o=Make("bullet fire hit".Split()[i/30],false,game);
-				if(i<30)o.AddComponent<BulletControll>();
+			for(int i=0;i<300;i++){
+				GameObject o=Make("bullet fire hit".Split()[i/100],false,game);
+				if(i<100)o.AddComponent<BulletControll>();
 			}
 			for(int i=0;i<4;i++){
 				GameObject e=Make("knight",false,game);
@@ -50,7 +50,7 @@ public static class Program {
 				EnemyKnightControl k=e.AddComponent<EnemyKnightControl>();
 				k._ani=e.AddComponent<Animator>();
 				k._enemy=e.AddComponent<EnemyControl>();
-				k.EffHit=game.items[60];
+				k.EffHit=game.items[200];
 			}
 			LucControl luc=Make("pistol",true).AddComponent<LucControl>();
 			FinalGunControl gun=Make("shotgun").AddComponent<FinalGunControl>();
@@ -58,7 +58,7 @@ public static class Program {
 			luc._ani=gun._ani=knife._ani=p.AddComponent<Animator>();
 			luc.ShotPoint=gun.ShotPoint=p.transform;
 			luc._bullet=gun._bullet=game.items[0];
-			luc._effFire=gun._effFire=game.items[30];
+			luc._effFire=gun._effFire=game.items[100];
 			knife._checkPoint=Make("checkPoint").transform;
 			knife._checkPoint.position=new Vector3(1.5f,0,0);
 			pc._guns=new[]{luc.gameObject,gun.gameObject,knife.gameObject};

@@ -1,4 +1,4 @@
-// Replacement for the LeanTween library: eases out-back, frame by frame.
+// Replacement for the LeanTween library (eases out-back).
 using System.Collections.Generic;
 using UnityEngine;
 public enum LeanTweenType {easeOutBack}

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (not rebuilt here).
+// Stand-in for the Unity engine.
 using System;
 using System.Collections.Generic;
 using System.Linq;
