@@ -44,7 +44,7 @@ public static class Program {
 				GameObject o=Make("bullet fire hit".Split()[i/100],false,game);
 				if(i<100)o.AddComponent<BulletControll>();
 			}
-			for(int i=0;i<4;i++){
+			for(int i=0;i<10;i++){
 				GameObject e=Make("knight",false,game);
 				e.AddComponent<Collider2D>();
 				EnemyKnightControl k=e.AddComponent<EnemyKnightControl>();
