@@ -25,7 +25,6 @@ public class EnemyKnightControl : MonoBehaviour {
 		// Unsubscribing here stops a second callback from replaying death or adding score twice.
 		_enemy.callBackAttack-=hit;
 		PoolManager.Pools["game"].Spawn(EffHit.name).position=transform.position;
-		PoolManager.Pools["game"].Spawn(EffHit.name).position=transform.position;
 		// Moves it off the Enemy layer so enemy-layer checks no longer find it.
 		gameObject.layer=LayerMask.NameToLayer("nothing");
 		_isdie=true;

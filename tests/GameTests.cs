@@ -12,7 +12,7 @@ public class GameTests {
 	[InlineData("play|frames 20|touch 1|touch 5|event changIsFire|touch 1|frames 1","||sounds:mgun.*player:attack.*bullet|^(?!.*mgun)||mgun|player:idle")]
 	[InlineData("play|frames 20|weapon 1|touch 1|frames 1|event changIsFire|touch 1|event changIsFire|touch 1|event changIsFire|touch 1","|||sounds:pistol.*shells:2@0,0/0 (bullet:@0,0/0 ){6}fire|@0.35,-0.09.*@0.33,0.14||||shells:0||sounds:shotgun_missfire_1 ")]
 	[InlineData("play|frames 20|enemy 1|weapon 2|frames 1|frames 1|event FinishAni","|||sounds:katana.*knife|knife_damage.*score:10.*knight:die|sounds: .*score:10|pistol")]
-	[InlineData("play|frames 20|enemy 1|frames 1|event CheckDame|event BackToIdle|touch 4|invisible|enemy 1","||knight:idle@1,0/12|knight:attack|^(?!.*gameOver)|knight:idle|enemydie1.*score:10.*(hit:@1,0/0 ){2}knight:die@1,0/13|^(?!.*knight)|knight:idle@1,0/12")]
+	[InlineData("play|frames 20|enemy 1|frames 1|event CheckDame|event BackToIdle|touch 4|invisible|enemy 1","||knight:idle@1,0/12|knight:attack|^(?!.*gameOver)|knight:idle|enemydie1.*score:10.*fire:@0,0/0 hit:@1,0/0 knight:die@1,0/13|^(?!.*knight)|knight:idle@1,0/12")]
 	[InlineData("play|frames 20|enemy 0.5|frames 1|event CheckDame|home","||||time:0.*gameOver.*revive|^Home time:1.*sounds:menu,button music:menu")]
 	public void Job(string commands,string shown){
 		string[] e=shown.Split('|');
