@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class MainStartControl : MonoBehaviour {
-	private int coungPlay=0;
+	private int countPlay=0;
 	public GameObject obj;
 	public GameObject Loadding;
 	public Loadding _load;
@@ -9,7 +9,7 @@ public class MainStartControl : MonoBehaviour {
 	void Start () {
 		// Resets scale in case a previous scene left it changed.
 		Time.timeScale=1;
-		coungPlay=0;
+		countPlay=0;
 	}
 	
 	// Update is called once per frame
@@ -21,8 +21,8 @@ public class MainStartControl : MonoBehaviour {
 	}
 	public void PlayerControl(){
 				// Guard so repeated taps don't start the tweens or loading twice.
-				if (coungPlay == 0){
-						coungPlay++;
+				if (countPlay == 0){
+						countPlay++;
 						LeanTween.move(obj, new Vector3(0,-8,0), 0.4f);
 						LeanTween.move (Loadding, new Vector3 (0, -0.5f, 0), 0.4f).setEase (LeanTweenType.easeOutBack).setOnComplete (() => {
 				_load.Init ();
