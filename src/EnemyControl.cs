@@ -6,8 +6,8 @@ public class EnemyControl : MonoBehaviour {
 	void OnEnable(){
 		_health=1;
 	}
-	public void hit(int dame){
-		_health-=dame;
+	public void hit(int damage){
+		_health-=damage;
 		if(_health<=0&&callBackAttack!=null){
 			callBackAttack();
 		}

@@ -28,7 +28,7 @@ public class EnemyKnightControl : MonoBehaviour {
 		// Moves it off the Enemy layer so enemy-layer checks no longer find it.
 		gameObject.layer=LayerMask.NameToLayer("nothing");
 		_isdie=true;
-		PlayerControl.Instance.changScore(10);
+		PlayerControl.Instance.ChangeScore(10);
 		AudioControl.Instance.OpenSound("enemydie1");
 	}
 	void Attack(){

@@ -25,7 +25,7 @@ public class FinalGunControl : MonoBehaviour {
 	void Fire(){
 		if (PlayerControl.Instance._isTouch) {
 						if (!_isFire) {
-				if(PlayerControl.Instance.ChangtextCountbullet()){
+				if(PlayerControl.Instance.ChangeTextCountBullet()){
 								_ani.Play ("attack",0,0);
 								if (PlayerControl.Instance._isTouch) {
 										_ani.Play ("attack",0,0);

@@ -16,7 +16,7 @@ public class PlayerControl : MonoBehaviour {
 		_isTouch=Input.GetMouseButton(0);
 		if(fireAttack!=null)fireAttack();
 	}
-	public bool ChangtextCountbullet(){
+	public bool ChangeTextCountBullet(){
 		if(_countBullet>0){
 			_countBullet--;
 			_textBullet.text=_countBullet.ToString();
@@ -24,7 +24,7 @@ public class PlayerControl : MonoBehaviour {
 		}
 		return false;
 	}
-	public void changScore(int score){
+	public void ChangeScore(int score){
 		_score+=score;
 		_textScore.text=_score.ToString();
 	}
