@@ -32,15 +32,13 @@ public class FinalGunControl : MonoBehaviour {
 										// Six pellets fan out at -15 + i*7.5 degrees: -15, -7.5,
 										// 0, 7.5, 15, 22.5.
 										for (int i=0; i<6; i++) {
-												Transform b= PoolManager.Pools ["game"].Spawn (_bullet.name);
-												b.GetComponent<BulletControll> ().Init (new Vector3 (0, 0, -15 + (i * 7.5f)), 18, ShotPoint.position);
+												PoolManager.Pools ["game"].Spawn (_bullet.name).GetComponent<BulletControll> ().Init (new Vector3 (0, 0, -15 + (i * 7.5f)), 18, ShotPoint.position);
 	
 
 
 										}
 										AudioControl.Instance.OpenSound ("pistol");
-										Transform o = (PoolManager.Pools ["game"].Spawn (_effFire.name) as Transform);
-										o.position = ShotPoint.position;
+										PoolManager.Pools ["game"].Spawn (_effFire.name).position = ShotPoint.position;
 
 								}
 

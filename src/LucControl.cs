@@ -21,11 +21,10 @@ public class LucControl : MonoBehaviour {
 				// Only one shot per cycle; changIsFire must clear _isFire before the next.
 				if (!_isFire) {
 						_ani.Play ("attack",0,0);
-						Transform b= PoolManager.Pools["game"].Spawn(_bullet.name);
-						b.GetComponent<BulletControll>().Init(Vector3.zero,15,ShotPoint.position);
+						PoolManager.Pools["game"].Spawn(_bullet.name).GetComponent<BulletControll>().Init(Vector3.zero,15,ShotPoint.position);
 
 						AudioControl.Instance.OpenSound("mgun");
-						Transform o= (PoolManager.Pools["game"].Spawn(_effFire.name) as Transform);
+						Transform o=PoolManager.Pools["game"].Spawn(_effFire.name);
 						// Integer Random.Range excludes the max, so the flash tilts -3 to 2
 						// degrees.
 						o.eulerAngles=new Vector3(0,0,Random.Range(-3,3));
